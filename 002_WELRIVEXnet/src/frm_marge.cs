@@ -1,0 +1,160 @@
+namespace WELRIVEX.net
+{
+    using WELRIVEX.BusinessLogic;
+    using System;
+    using System.ComponentModel;
+    using System.Data;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class frm_marge : Form
+    {
+        private Button cmdClose;
+        private Button cmdUpdate;
+        private IContainer components;
+        private DataRow _row;
+        private Label lblEinkauf;
+        private Label lblMarge;
+        private Label lblTSG;
+        private TextBox txtEinkauf;
+        private TextBox txtMarge;
+        private TextBox txtTSG;
+
+        /// <summary>
+        /// The row is edited in place, so the caller sees any accepted values without reading them
+        /// back from the form.
+        /// </summary>
+        public frm_marge(DataRow Row)
+        {
+            this.InitializeComponent();
+            this._row = Row;
+        }
+
+        private void cmdUpdate_Click(object sender, EventArgs e)
+        {
+            double num;
+            // Parsing follows the current culture. Zero is accepted and only negatives are
+            // refused.
+            bool flag = double.TryParse(this.txtMarge.Text, out num);
+            if (!flag || (num < 0.0))
+            {
+                MessageBox.Show(Translation.Current.GetCaption("frm_margenlist", "mb_margeNumber"));
+                this.txtMarge.Focus();
+            }
+            else
+            {
+                // The margin is written before the discount is checked, so a rejected discount
+                // leaves the new margin in the row while the dialog stays open.
+                this._row["marge"] = num.ToString();
+                flag = double.TryParse(this.txtEinkauf.Text, out num);
+                if (!flag || (num < 0.0))
+                {
+                    MessageBox.Show(Translation.Current.GetCaption("frm_margenlist", "mb_einkaufNumber"));
+                    this.txtEinkauf.Focus();
+                }
+                else
+                {
+                    this._row["einkauf"] = num.ToString();
+                    base.Close();
+                }
+            }
+        }
+
+        private void frm_marge_Load(object sender, EventArgs e)
+        {
+            Translation.Current.LoadForForm(this);
+            // The column name depends on the active language. If the row has no matching "TSG_"
+            // column, the DataRow indexer throws.
+            this.txtTSG.Text = this._row["TSG_" + Translation.Current.Language].ToString();
+            this.txtMarge.Text = this._row["marge"].ToString();
+            this.txtEinkauf.Text = this._row["einkauf"].ToString();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.cmdClose = new Button();
+            this.cmdUpdate = new Button();
+            this.txtEinkauf = new TextBox();
+            this.txtMarge = new TextBox();
+            this.lblEinkauf = new Label();
+            this.lblMarge = new Label();
+            this.txtTSG = new TextBox();
+            this.lblTSG = new Label();
+            base.SuspendLayout();
+            this.cmdClose.DialogResult = DialogResult.Cancel;
+            this.cmdClose.Location = new Point(299, 0x69);
+            this.cmdClose.Name = "cmdClose";
+            this.cmdClose.Size = new Size(0x4b, 0x17);
+            this.cmdClose.TabIndex = 0x13;
+            this.cmdClose.Text = "cmdClose";
+            this.cmdClose.UseVisualStyleBackColor = true;
+            this.cmdUpdate.Location = new Point(0x19, 0x69);
+            this.cmdUpdate.Name = "cmdUpdate";
+            this.cmdUpdate.Size = new Size(0x4b, 0x17);
+            this.cmdUpdate.TabIndex = 0x12;
+            this.cmdUpdate.Text = "cmdUpdate";
+            this.cmdUpdate.UseVisualStyleBackColor = true;
+            this.cmdUpdate.Click += new EventHandler(this.cmdUpdate_Click);
+            this.txtEinkauf.Location = new Point(0x84, 0x48);
+            this.txtEinkauf.Name = "txtEinkauf";
+            this.txtEinkauf.Size = new Size(0x5b, 20);
+            this.txtEinkauf.TabIndex = 0x11;
+            this.txtMarge.Location = new Point(0x84, 0x2e);
+            this.txtMarge.Name = "txtMarge";
+            this.txtMarge.Size = new Size(0x5b, 20);
+            this.txtMarge.TabIndex = 0x10;
+            this.lblEinkauf.AutoSize = true;
+            this.lblEinkauf.Location = new Point(0x16, 0x4b);
+            this.lblEinkauf.Name = "lblEinkauf";
+            this.lblEinkauf.Size = new Size(0x4d, 13);
+            this.lblEinkauf.TabIndex = 15;
+            this.lblEinkauf.Text = "einkaufsrabatt:";
+            this.lblMarge.AutoSize = true;
+            this.lblMarge.Location = new Point(0x16, 0x31);
+            this.lblMarge.Name = "lblMarge";
+            this.lblMarge.Size = new Size(0x27, 13);
+            this.lblMarge.TabIndex = 14;
+            this.lblMarge.Text = "marge:";
+            this.txtTSG.Location = new Point(0x84, 0x11);
+            this.txtTSG.Name = "txtTSG";
+            this.txtTSG.ReadOnly = true;
+            this.txtTSG.Size = new Size(0xf2, 20);
+            this.txtTSG.TabIndex = 0x15;
+            this.lblTSG.AutoSize = true;
+            this.lblTSG.Location = new Point(0x16, 0x13);
+            this.lblTSG.Name = "lblTSG";
+            this.lblTSG.Size = new Size(0x18, 13);
+            this.lblTSG.TabIndex = 20;
+            this.lblTSG.Text = "tsg:";
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x18d, 138);
+            base.Controls.Add(this.txtTSG);
+            base.Controls.Add(this.lblTSG);
+            base.Controls.Add(this.cmdClose);
+            base.Controls.Add(this.cmdUpdate);
+            base.Controls.Add(this.txtEinkauf);
+            base.Controls.Add(this.txtMarge);
+            base.Controls.Add(this.lblEinkauf);
+            base.Controls.Add(this.lblMarge);
+            base.FormBorderStyle = FormBorderStyle.FixedDialog;
+            base.MaximizeBox = false;
+            base.MinimizeBox = false;
+            base.Name = "frm_marge";
+            base.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "frm_marge";
+            base.Load += new EventHandler(this.frm_marge_Load);
+            base.ResumeLayout(false);
+            base.PerformLayout();
+        }
+    }
+}
