@@ -3,7 +3,7 @@ using System.IO;
 using System.Xml;
 
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Drawing;
 using System.Windows.Forms;
 using Twi.Tracer;

@@ -4,7 +4,7 @@ namespace WELRIVEX.net
     using System;
     using System.ComponentModel;
     using System.Data;
-    using System.Data.OleDb;
+    using Jet.OleDb;
     using System.Drawing;
     using System.Windows.Forms;
 

@@ -2,11 +2,11 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.IO;
 
 using WELRIVEX.BusinessLogic;
-using Velvetro.Tracer;
+using Twi.Tracer;
 
 namespace WELRIVEX.net {
     public partial class frm_kundenList : Form {

@@ -3,7 +3,7 @@
 using WELRIVEX.BusinessLogic;
 using System;
 using System.Data;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics; 
