@@ -24,7 +24,7 @@ namespace WELRIVEX.BusinessLogic
         {
             try
             {
-                string Account = System.IO.Path.Combine(DataPath, @"data\PartnerPricing.xml");
+                string Account = System.IO.Path.Combine(DataPath, Path.Combine("data", "PartnerPricing.xml"));
                 if (System.IO.File.Exists(Account))
                 {
                     _xmllocaldoc.Load(Account);
@@ -175,7 +175,7 @@ namespace WELRIVEX.BusinessLogic
                     return false;
                 }
 
-                string fileDownload = System.IO.Path.Combine(DataPath, @"data\download.xml");
+                string fileDownload = System.IO.Path.Combine(DataPath, Path.Combine("data", "download.xml"));
                 if (System.IO.File.Exists(fileDownload))
                 {
                     XmlDocument docDownload = new XmlDocument();
