@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using Jet.OleDb;
 using System.Drawing.Printing;
 using WELRIVEX.BusinessLogic;
 
@@ -220,7 +220,7 @@ namespace WELRIVEX.net
       string path = Application.StartupPath;
       // This takes the parent of the start-up folder. For "C:\WELRIVEX\bin" the dialog opens in
       // "C:\WELRIVEX\report".
-      path = path.Substring(0, path.LastIndexOf('\\'));
+      path = System.IO.Path.GetDirectoryName(path);
       openfile.InitialDirectory = path + @"\report";
 
       if (openfile.ShowDialog() == DialogResult.Cancel)

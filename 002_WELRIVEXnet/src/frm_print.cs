@@ -360,7 +360,7 @@ namespace WELRIVEX.net {
                 String path = System.Windows.Forms.Application.StartupPath;
                 // Reports are looked up in the "report" folder next to the application's own
                 // folder, e.g. "C:\App\bin" gives "C:\App\report\Angebot_d.rpt".
-                path = path.Substring(0, path.LastIndexOf('\\'));
+                path = Path.GetDirectoryName(path);
                 path = String.Format("{0}\\report{1}", path, reportParts[0]);
                 CrystalDecisions.CrystalReports.Engine.ReportDocument crDoc = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
                 crDoc.Load(path);
@@ -407,7 +407,7 @@ namespace WELRIVEX.net {
                     // oder PDF Dokumente
                     else {
                         String path = System.Windows.Forms.Application.StartupPath;
-                        path = path.Substring(0, path.LastIndexOf('\\'));
+                        path = Path.GetDirectoryName(path);
                         Process p = new Process();
                         ProcessStartInfo info = new ProcessStartInfo();
                         // PDFs are taken from the data folder, not the report folder. They are
