@@ -267,4 +267,60 @@ namespace WELRIVEX.BusinessLogic
       }
       #endregion
    }
+
+   /// <summary>
+   /// Keeps a ListView sorted by one column: at once, whenever items are added, and by the
+   /// clicked column on a ColumnClick. Each column has its own comparer type, which must take
+   /// (int sortColumn, bool ascending).
+   /// </summary>
+   public class ListViewSortManager
+   {
+      #region - Public Interface -
+      /// <summary>
+      /// Sorts the list by the given column and order and handles its ColumnClick event; the
+      /// list keeps the manager alive through the handler and the sorter.
+      /// </summary>
+      /// <param name="list">The list to sort</param>
+      /// <param name="comparers">One comparer type per column</param>
+      /// <param name="column">The column to sort first</param>
+      /// <param name="order">The first sort order</param>
+      public ListViewSortManager(ListView list, Type[] comparers, int column, SortOrder order)
+      {
+         m_list = list;
+         m_comparers = comparers;
+         m_list.ColumnClick += new ColumnClickEventHandler(OnColumnClick);
+         Sort(column, order);
+      }
+      #endregion
+
+      #region - Private Interface -
+      /// <summary>
+      /// A second click on the same column reverses the order, another column starts ascending.
+      /// </summary>
+      private void OnColumnClick(object sender, ColumnClickEventArgs e)
+      {
+         SortOrder order = SortOrder.Ascending;
+         if(e.Column == m_column && m_order == SortOrder.Ascending)
+            order = SortOrder.Descending;
+         Sort(e.Column, order);
+      }
+
+      /// <summary>
+      /// A new sorter sorts the list now; the list keeps using it for the items added later.
+      /// </summary>
+      private void Sort(int column, SortOrder order)
+      {
+         m_column = column;
+         m_order = order;
+         m_list.ListViewItemSorter = (IComparer)Activator.CreateInstance(m_comparers[column], column, order == SortOrder.Ascending);
+      }
+      #endregion
+
+      #region - Member Variables -
+      ListView m_list;
+      Type[] m_comparers;
+      int m_column;
+      SortOrder m_order;
+      #endregion
+   }
 }
