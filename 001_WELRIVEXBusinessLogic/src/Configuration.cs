@@ -301,10 +301,11 @@ namespace WELRIVEX.BusinessLogic
                     return null;
                 }
 
-                System.IO.StreamReader sr =
-                    new System.IO.StreamReader(webResponse.GetResponseStream());
-
-                return sr.ReadToEnd().Trim();
+                using (System.IO.StreamReader sr =
+                    new System.IO.StreamReader(webResponse.GetResponseStream()))
+                {
+                    return sr.ReadToEnd().Trim();
+                }
             }
             catch (WebException ex)
             {
