@@ -23,14 +23,14 @@ namespace WELRIVEX.Tests
                 "DELETE FROM Wartung_Prozente; INSERT INTO Wartung_Prozente (wrtTyp, wrtHardware, wrtSoftware, wrtZuschlag) VALUES (1, 8, 4, 0);");
         }
 
-        public static void PriceList(params string[] statements)
+        internal static void PriceList(params string[] statements)
         {
             string sql = Path.Combine(TestRoot.Dir, "pricelist-test.sql");
             File.WriteAllText(sql, string.Join("\n", statements));
             TestRoot.Run("sqlite3", string.Format("\"{0}\" \".read '{1}'\"", TestRoot.Data("Basis_Export_ISC_Tool.mdb"), sql));
         }
 
-        public static DataTable Articles()
+        internal static DataTable Articles()
         {
             DataTable articles = new DataTable();
             Basedata.Current.GetCustomDataAdapter("SELECT * FROM Artikel WHERE projektid = 0").Fill(articles);
