@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using WELRIVEX.BusinessLogic;
 using Xunit;
@@ -65,6 +66,19 @@ namespace WELRIVEX.Tests
                 .Replace(DateTime.Today.AddDays(10).ToString("yyyy-MM-dd"), DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd")));
             Configuration.Current.ReloadDataConfig();
             Assert.False(Configuration.Current.IsDownloadPackageUptodate);
+        }
+
+        [Fact]
+        public void PricelistPackage_EntryOutsideDataIsRefused()
+        {
+            MethodInfo check = typeof(WELRIVEX.net.frm_download).GetMethod("CheckZipEntries", BindingFlags.Static | BindingFlags.NonPublic);
+            string good = Path.Combine(TestRoot.Dir, "good.zip");
+            string bad = Path.Combine(TestRoot.Dir, "bad.zip");
+            TestRoot.Run("python3", string.Format("-c \"import zipfile; zipfile.ZipFile('{0}', 'w').writestr('Basis_Export_ISC_Tool.mdb', 'x'); z = zipfile.ZipFile('{1}', 'w'); z.writestr('Basis_Export_ISC_Tool.mdb', 'x'); z.writestr('../welrivex.mdb', 'x'); z.close()\"", good, bad));
+
+            check.Invoke(null, new object[] { good, TestRoot.Data("") });
+            TargetInvocationException refused = Assert.Throws<TargetInvocationException>(() => check.Invoke(null, new object[] { bad, TestRoot.Data("") }));
+            Assert.IsType<InvalidDataException>(refused.InnerException);
         }
 
         [Fact]
