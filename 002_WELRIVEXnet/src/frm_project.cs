@@ -305,7 +305,8 @@ namespace WELRIVEX.net
 			}
 			OpenFileDialog dlgImport = new OpenFileDialog();
 			dlgImport.InitialDirectory = folder;
-			dlgImport.FileName = Configuration.Current.GetLatestFilename(folder, "*.*");
+			if (Directory.Exists(folder))
+				dlgImport.FileName = Configuration.Current.GetLatestFilename(folder, "*.*");
 			if (dlgImport.ShowDialog() == DialogResult.Cancel)
 				return;
 			if (!import(_dtArtikel, dlgImport.FileName))
