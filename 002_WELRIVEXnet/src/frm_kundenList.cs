@@ -83,7 +83,7 @@ namespace WELRIVEX.net {
 				lvKunden.Items.Add(lvi);
 			}
 			//... and select specified item
-			ListViewItem iFoundLVI = (lvKunden.Items.Count > 0) ? lvKunden.FindItemWithText(KundenId.ToString(), false, 0) : null;
+			ListViewItem iFoundLVI = (lvKunden.Items.Count > 0) ? lvKunden.FindItemWithText(KundenId.ToString(), false, 0, false) : null;
 			{
 				// Falls back to the first row when the id is not in the list, so -1 or a new
 				// record's id that was never saved still selects the top row after sorting.

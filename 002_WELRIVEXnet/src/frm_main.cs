@@ -164,7 +164,7 @@ namespace WELRIVEX.net
             {
                 // Selection is matched against the id text in column 0, so passing -1 (or an id
                 // that is gone) falls back to the first row.
-                ListViewItem lviSelectItem = lvProject.FindItemWithText(ProjectId.ToString(), false, 0);
+                ListViewItem lviSelectItem = lvProject.FindItemWithText(ProjectId.ToString(), false, 0, false);
                 int index = 0;
                 if (lviSelectItem != null)
                 {

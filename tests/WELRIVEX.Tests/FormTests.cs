@@ -135,6 +135,13 @@ namespace WELRIVEX.Tests
                 Assert.True(item.Selected);
                 Assert.True(Ctl<ToolStripMenuItem>(main, "mnu_modify").Enabled);
 
+                Basedata.Current.ExecuteCommand("INSERT INTO Projekt (ID, name) VALUES (10, 'Filiale')");
+                Assert.NotEqual(IntPtr.Zero, list.Handle); // the shown window's list has one; only then does it sort
+                Call(list, "OnColumnClick", new ColumnClickEventArgs(0));
+                Call(main, "RefreschProjectList", id);
+                Assert.Equal(new[] { "10", id.ToString() }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+                Assert.Equal(id.ToString(), list.SelectedItems.Cast<ListViewItem>().Single().Text);
+
                 for (int i = 0; i < 50 && !Listening(Configuration.Current.WebPort); i++)
                 {
                     Thread.Sleep(50);
