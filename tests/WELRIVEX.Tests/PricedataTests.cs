@@ -60,10 +60,14 @@ namespace WELRIVEX.Tests
         }
 
         [Fact]
-        public void Grundpauschale_BasePriceOrZero()
+        public void GrundpauschaleAndStaffelPreis_BasePriceOrTierPriceOrZero()
         {
             Assert.Equal(45.5, Pricedata.Current.GetGrundpauschale("99990001"));
             Assert.Equal(0, Pricedata.Current.GetGrundpauschale("99990002"));
+
+            Assert.Equal(8, Pricedata.Current.GetStaffelPreis(49, "99990001"));
+            Assert.Equal(6, Pricedata.Current.GetStaffelPreis(50, "99990001"));
+            Assert.Equal(0, Pricedata.Current.GetStaffelPreis(0, "99990001"));
         }
 
         [Fact]
