@@ -61,6 +61,11 @@ namespace WELRIVEX.net
 			{
 				if (gridRow.IsNewRow)
 					continue;
+				if (Convert.ToString(gridRow.Cells[colName.Index].Value) == string.Empty)
+				{
+					MessageBox.Show(this, Translation.Current.GetCaption("global", "mb_required") + Translation.Current.GetCaption(Name, "colName") + Translation.Current.GetTag("global", "mb_required"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					return;
+				}
 				DataRow row = (DataRow)gridRow.Tag;
 				if (row == null)
 				{

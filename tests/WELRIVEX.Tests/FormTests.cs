@@ -283,7 +283,7 @@ namespace WELRIVEX.Tests
         }
 
         [Fact]
-        public void Operators_GridAddedChangedAndDeletedRowsWritten()
+        public void Operators_GridAddedChangedAndDeletedRowsWrittenOnlyWhenEveryRowHasAName()
         {
             Basedata.Current.ExecuteCommand("INSERT INTO Sachbearbeiter (name, telefon) VALUES ('Muster', '031'), ('Weg', '032')");
             frm_sbList form = new frm_sbList();
@@ -291,7 +291,24 @@ namespace WELRIVEX.Tests
             DataGridView grid = Ctl<DataGridView>(form, "dgSachbearbeiter");
             grid.Rows[0].Cells[0].Value = "Meier";
             grid.Rows.RemoveAt(1);
-            int added = grid.Rows.Add("Neu", "044");
+            int added = grid.Rows.Add(null, "044");
+            string message = null;
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
+                {
+                    message = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
+                    box.Close();
+                }
+            };
+            closer.Start();
+            Click(form, "cmdUpdate_Click");
+            closer.Dispose();
+            Assert.Equal(Translation.Current.GetCaption("global", "mb_required") + Translation.Current.GetCaption("frm_sbList", "colName") + Translation.Current.GetTag("global", "mb_required"), message);
+            Assert.False(form.IsDisposed);
+            Assert.Equal(new[] { "Muster", "Weg" }, Table("SELECT * FROM Sachbearbeiter ORDER BY ID").Rows.Cast<DataRow>().Select(r => r["name"]));
+            grid.Rows[added].Cells[0].Value = "Neu";
             Click(form, "cmdUpdate_Click");
             Click(form, "cmdUpdate_Click");
             Assert.Equal(3, (int)((DataRow)grid.Rows[added].Tag)["ID"]);
