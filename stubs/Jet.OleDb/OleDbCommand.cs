@@ -13,6 +13,7 @@ namespace Jet.OleDb
     public sealed class OleDbCommand : DbCommand
     {
         private static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s+(\d+)\s+(.*?)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex AlterColumn = new Regex(@"^\s*ALTER\s+TABLE\s+(\S+)\s+ALTER\s+COLUMN\s+(\S+).*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
 
         public OleDbCommand(string cmdText, OleDbConnection connection)
         {
@@ -41,11 +42,14 @@ namespace Jet.OleDb
         public override void Cancel() => throw new NotSupportedException();
 
         // Jet SQL to SQLite: "SELECT [DISTINCT] TOP n rest" -> "SELECT [DISTINCT] rest LIMIT n",
-        // @@IDENTITY -> the last row id inserted on this connection. Parameter values bind in
-        // order to the '?' marks, whatever their names.
+        // @@IDENTITY -> the last row id inserted on this connection, "ALTER TABLE t ALTER COLUMN c
+        // type" -> "SELECT c FROM t LIMIT 0" (Jet only widens a text column there; a SQLite column
+        // already holds text of any length, so nothing changes). Parameter values bind in order
+        // to the '?' marks, whatever their names.
         private SqliteCommand ToSqlite()
         {
             string sql = Top.Replace(CommandText, "SELECT $1$3 LIMIT $2");
+            sql = AlterColumn.Replace(sql, "SELECT $2 FROM $1 LIMIT 0");
             sql = Regex.Replace(sql, "@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
             SqliteCommand command = new SqliteCommand(sql, Connection.Inner);
             foreach (OleDbParameter p in Parameters)
