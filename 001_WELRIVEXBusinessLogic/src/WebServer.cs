@@ -61,29 +61,40 @@ namespace WELRIVEX.BusinessLogic
                     Socket mySocket = _tcpListener.AcceptSocket();
                     if (mySocket.Connected)
                     {
-                        Tracer.Current.WriteTracePoint(string.Format("Connected client IP {0}", mySocket.RemoteEndPoint));
-                        byte[] bReceive = new byte[1024];
-                        int i = mySocket.Receive(bReceive, bReceive.Length, 0);
-                        Tracer.Current.WriteTracePoint(string.Format("received bytes {0}", i));
-
-                        string Buffer = Encoding.ASCII.GetString(bReceive);
-                        if (Buffer.Substring(0, 3) != "GET")
+                        // A failed request ends only this connection, not the accept loop.
+                        try
                         {
-                            Console.WriteLine("Only Get Method is supported..");
+                            Tracer.Current.WriteTracePoint(string.Format("Connected client IP {0}", mySocket.RemoteEndPoint));
+                            byte[] bReceive = new byte[1024];
+                            int i = mySocket.Receive(bReceive, bReceive.Length, 0);
+                            Tracer.Current.WriteTracePoint(string.Format("received bytes {0}", i));
+
+                            string Buffer = Encoding.ASCII.GetString(bReceive);
+                            if (Buffer.Substring(0, 3) != "GET")
+                            {
+                                Console.WriteLine("Only Get Method is supported..");
+                                mySocket.Close();
+                                continue;
+                            }
+
+                            int iStartPos = Buffer.IndexOf("HTTP", 1);
+                            string httpVersion = Buffer.Substring(iStartPos, 8);
+
+                            if (Buffer.Contains("AastraLogin"))
+                            {
+                                string response = Configuration.Current.AastraLoginForm;
+                                SendHeader(httpVersion, response.Length, " 200 OK", ref mySocket);
+                                SendToBrowser(response, ref mySocket);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            Tracer.Current.WriteTracePoint(string.Format("!!!StartListen() request exception: {0}", ex.Message));
+                        }
+                        finally
+                        {
                             mySocket.Close();
-                            return;
                         }
-                        
-                        int iStartPos = Buffer.IndexOf("HTTP", 1);
-                        string httpVersion = Buffer.Substring(iStartPos, 8);
-
-                        if (Buffer.Contains("AastraLogin"))
-                        {
-                            string response = Configuration.Current.AastraLoginForm;
-                            SendHeader(httpVersion, response.Length, " 200 OK", ref mySocket);
-                            SendToBrowser(response, ref mySocket);
-                        }
-                        mySocket.Close();
                     }
                 }
             }

@@ -106,6 +106,19 @@ namespace WELRIVEX.Tests
             Assert.Contains("value=\"guid-1234\"", form);
             Assert.Contains("value=\"" + Configuration.Current.GetEinstellung("AastraUser") + "\"", form);
             WebServer server = new WebServer();
+            Func<string, string> ask = text =>
+            {
+                using (TcpClient client = new TcpClient("127.0.0.1", Configuration.Current.WebPort))
+                {
+                    client.ReceiveTimeout = 5000;
+                    NetworkStream stream = client.GetStream();
+                    byte[] request = Encoding.ASCII.GetBytes(text);
+                    stream.Write(request, 0, request.Length);
+                    client.Client.Shutdown(SocketShutdown.Send);
+                    return new StreamReader(stream).ReadToEnd();
+                }
+            };
+            const string get = "GET /AastraLogin HTTP/1.1\r\nHost: localhost\r\n\r\n";
             try
             {
                 string answer = "";
@@ -113,13 +126,7 @@ namespace WELRIVEX.Tests
                 {
                     try
                     {
-                        using (TcpClient client = new TcpClient("127.0.0.1", Configuration.Current.WebPort))
-                        {
-                            NetworkStream stream = client.GetStream();
-                            byte[] request = Encoding.ASCII.GetBytes("GET /AastraLogin HTTP/1.1\r\nHost: localhost\r\n\r\n");
-                            stream.Write(request, 0, request.Length);
-                            answer = new StreamReader(stream).ReadToEnd();
-                        }
+                        answer = ask(get);
                     }
                     catch (SocketException)
                     {
@@ -128,6 +135,13 @@ namespace WELRIVEX.Tests
                 }
                 Assert.StartsWith("HTTP/1.1 200 OK", answer);
                 Assert.EndsWith(form, answer);
+
+                // No request, another method, no protocol: each ends only its own connection.
+                foreach (string bad in new[] { "", "POST /AastraLogin HTTP/1.1\r\n\r\n", "GET /AastraLogin\r\n\r\n" })
+                {
+                    Assert.Equal("", ask(bad));
+                }
+                Assert.EndsWith(form, ask(get));
             }
             finally
             {
