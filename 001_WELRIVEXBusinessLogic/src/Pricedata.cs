@@ -101,7 +101,8 @@ namespace WELRIVEX.BusinessLogic
 
 			string sqlCmd = string.Format("SELECT DISTINCT SEG_{0} FROM Basis_Export_ISC_Tool WHERE GESCH = 'N'", Translation.Current.Language);
 			OleDbDataReader reader = GetDataReader(sqlCmd);
-			while (reader.Read())
+			// Without a price list (the query failed and was traced) the tree keeps only its root.
+			while (reader != null && reader.Read())
 			{
 				string seg = reader.GetString(0);
 				TreeNode tnSegment = new TreeNode(seg);
@@ -205,7 +206,9 @@ namespace WELRIVEX.BusinessLogic
 
 			try
 			{
-				string sqlCmd = string.Format("SELECT TOP 1 * FROM Basis_Export_ISC_Tool WHERE matnr LIKE '%{0}%'", matnr.Replace("'", "''"));
+				// A suffix match, as in CopyDbArticleToTable: a stored number with leading zeros
+				// matches, one that holds matnr elsewhere than at its end does not.
+				string sqlCmd = string.Format("SELECT TOP 1 * FROM Basis_Export_ISC_Tool WHERE matnr LIKE '%{0}'", matnr.Replace("'", "''"));
 
 				OleDbDataReader readerArtikel = GetDataReader(sqlCmd);
 				while (readerArtikel.Read())
@@ -220,6 +223,7 @@ namespace WELRIVEX.BusinessLogic
 					// Wert runden
 					preis = RoundValue(preis);
 				}
+				readerArtikel.Close();
 			}
 			catch (Exception e)
 			{
@@ -376,10 +380,11 @@ namespace WELRIVEX.BusinessLogic
 
 		public bool ImportFromPM500(DataTable artikel, string importFilename)
 		{
+			StreamReader file = null;
 			try
 			{
 				// Each line holds idnlf, quantity and description, separated by commas.
-				StreamReader file = File.OpenText(importFilename);
+				file = File.OpenText(importFilename);
 				string line;
 				while ((line = file.ReadLine()) != null) 
 				{
@@ -391,6 +396,7 @@ namespace WELRIVEX.BusinessLogic
 			}
 			catch (Exception e)
 			{
+				if (file != null) file.Close();
 				string errorMsg = string.Format("!!!BL.Pricedata:ImportFromPM500 '{0}' failed, exception: {1}", importFilename, e.Message);
 				Tracer.Current.WriteTracePoint(errorMsg);
 				return false;
@@ -403,9 +409,10 @@ namespace WELRIVEX.BusinessLogic
 
 		public bool ImportFromSiemens(DataTable artikel, string importFilename)
 		{
+			StreamReader file = null;
 			try
 			{
-				StreamReader file = File.OpenText(importFilename);
+				file = File.OpenText(importFilename);
 				// The first line is a header and is read only to skip it.
 				string line = file.ReadLine();
 				while ((line = file.ReadLine()) != null) 
@@ -418,6 +425,7 @@ namespace WELRIVEX.BusinessLogic
 			}
 			catch (Exception e)
 			{
+				if (file != null) file.Close();
 				string errorMsg = string.Format("!!!BL.Pricedata:ImportFromSiemens '{0}' failed, exception: {1}", importFilename, e.Message);
 				Tracer.Current.WriteTracePoint(errorMsg);
 				return false;
@@ -430,16 +438,17 @@ namespace WELRIVEX.BusinessLogic
 
 		public bool ImportFromActis(DataTable artikel, string importFilename)
 		{
+			StreamReader file = null;
 			try
 			{
-				StreamReader file = File.OpenText(importFilename);
+				file = File.OpenText(importFilename);
 				string line;
 				while ((line = file.ReadLine()) != null)
 				{
 					// Only lines whose second character is '2' are article lines. Splitting on '"'
 					// puts the quoted fields at odd indexes: 7 is the description, 9 the quantity
-					// and 13 the idnlf.
-					if (line.Substring(1,1) == "2")
+					// and 13 the idnlf. A shorter line, such as a blank one, is no article line.
+					if (line.Length > 1 && line.Substring(1,1) == "2")
 					{
 						string[] values = line.Split(new char[] {'"'});
 						CopyDbArticleToTable(artikel, values[9], "", values[13], values[7], false);
@@ -450,6 +459,7 @@ namespace WELRIVEX.BusinessLogic
 			}
 			catch (Exception e)
 			{
+				if (file != null) file.Close();
 				string errorMsg = string.Format("!!!BL.Pricedata:ImportFromActis '{0}' failed, exception: {1}", importFilename, e.Message);
 				Tracer.Current.WriteTracePoint(errorMsg);
 				return false;
@@ -491,6 +501,7 @@ namespace WELRIVEX.BusinessLogic
 					// fehlenden Artikel anzeigen
 					MessageBox.Show(missingArtikel, Translation.Current.GetCaption("frm_project", "frArtikel"), MessageBoxButtons.OK, MessageBoxIcon.Question);
 					Tracer.Current.WriteTracePoint(string.Format("!!BL.Pricedata:CopyDbArticleToTable {0} missing", missingArtikel));
+					reader.Close();
 					return;
 				}
 				reader.Read();
@@ -616,6 +627,7 @@ namespace WELRIVEX.BusinessLogic
 							break;
 						}
 					}
+					reader.Close();
 				}
 				else
 				{
@@ -646,11 +658,12 @@ namespace WELRIVEX.BusinessLogic
 		public double GetMarge(string tsg)
 		{
 			double val = 1;
+			OleDbDataReader reader = null;
 			
 			try
 			{
 				string sqlCmd = string.Format("SELECT marge FROM margen WHERE TSG_D = '{0}'", tsg.Replace("'", "''"));
-				OleDbDataReader reader = Basedata.Current.GetDataReader(sqlCmd);
+				reader = Basedata.Current.GetDataReader(sqlCmd);
 				if (reader.HasRows)
 				{
 					reader.Read();
@@ -661,6 +674,7 @@ namespace WELRIVEX.BusinessLogic
 			}
 			catch (Exception e)
 			{
+				if (reader != null) reader.Close();
 				string errorMsg = string.Format("!!!BL.Pricedata:GetMarge failed, exception: {0}", e.Message);
 				Tracer.Current.WriteTracePoint(errorMsg);
 			}

@@ -44,6 +44,7 @@ namespace WELRIVEX.Tests
             Assert.Equal(120, Pricedata.Current.GetArtikelPrice("99990001", "marge"));
             Assert.Equal(95, Pricedata.Current.GetArtikelPrice("99990001", "einkauf"));
             Assert.Equal(0, Pricedata.Current.GetArtikelPrice("12345678901234", "marge"));
+            Assert.Equal(0, Pricedata.Current.GetArtikelPrice("9999000", ""));
 
             Assert.Equal(12.35, Pricedata.Current.RoundValue(12.34));
             Assert.Equal(12.3, Pricedata.Current.RoundValue(12.32));
@@ -148,6 +149,11 @@ namespace WELRIVEX.Tests
                 Assert.Equal(100, list.Items.Count);
                 Pricedata.Current.GetArtikels(list, "888007");
                 Assert.Equal("888007", list.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+
+                File.Move(TestRoot.Data("Basis_Export_ISC_Tool.mdb"), TestRoot.Data("moved.mdb"));
+                Pricedata.Current.GetNodes(tree);
+                File.Move(TestRoot.Data("moved.mdb"), TestRoot.Data("Basis_Export_ISC_Tool.mdb"));
+                Assert.Empty(tree.Nodes.Cast<TreeNode>().Single().Nodes);
             }
             finally
             {
