@@ -32,14 +32,13 @@ namespace WELRIVEX.BusinessLogic
 			// Access
 			string dbFilename = Path.Combine(Configuration.Current.DataPath, "data\\welrivex.mdb");
 			// The connection is only opened when the database is at version "2003" after the
-			// upgrade check; otherwise _connection stays null and every later query on this
-			// instance fails.
+			// upgrade check; otherwise no instance is made.
 			string dbVersion = CheckDBversion(dbFilename);
 			if(dbVersion != "2003")
 			{
-				// A "97" or "?" result only writes a trace here; no exception reaches the caller.
+				// A "97" or "?" result is traced and thrown, so the caller sees why.
 				Tracer.Current.WriteTracePoint(string.Format("!!!BL.Basedata: wrong db = '{0}', version = {1}",dbFilename, dbVersion));
-				return;
+				throw new Exception(string.Format("wrong db = '{0}', version = {1}", dbFilename, dbVersion));
 			}
 			OpenDB();
 
@@ -77,8 +76,8 @@ namespace WELRIVEX.BusinessLogic
 		}
 
 		/// <summary>
-		/// Throws if the connection was never opened, for example after a wrong database version;
-		/// afterwards _connection is null until OpenDB is called again.
+		/// Throws if the connection is not open, for example after an earlier CloseDB; afterwards
+		/// _connection is null until OpenDB is called again.
 		/// </summary>
 		public void CloseDB()
 		{
@@ -102,12 +101,13 @@ namespace WELRIVEX.BusinessLogic
 			// Access
 			string connectionString = string.Format ("Provider=Microsoft.JET.OLEDB.4.0;data source={0};",dbFilename);
 			OleDbCommand checkCommand;
+			OleDbConnection checkConnection = null;
 			try
 			{
 				Tracer.Current.WriteTracePoint("!BL.Basedata:CheckDBversion bevor new OleDbConnection ");
-				// A separate connection from _connection, because this runs before OpenDB; it is
-				// not closed if an exception is thrown before the Close call below.
-				OleDbConnection checkConnection = new OleDbConnection(connectionString);
+				// A separate connection from _connection, because this runs before OpenDB; the
+				// catch below closes it after a failure.
+				checkConnection = new OleDbConnection(connectionString);
 				Tracer.Current.WriteTracePoint("!BL.Basedata:CheckDBversion bevor OleDbConnection Open() ");
 				checkConnection.Open();
 				// ist die Datenbank von der 97er Version ?
@@ -193,6 +193,7 @@ namespace WELRIVEX.BusinessLogic
 			}
 			catch(Exception ex)
 			{
+				if (checkConnection != null) checkConnection.Close();
 				Tracer.Current.WriteTracePoint("!!!BL.Basedata:CheckDBversion failed Exception: " + ex.Message);
 				dbVersion = "?";
 			}
@@ -211,8 +212,7 @@ namespace WELRIVEX.BusinessLogic
 			// literal.
 			OleDbDataReader reader = GetDataReader(string.Format("SELECT * FROM {0} WHERE id = {1}",table, id));
 
-			// Only the first matching row is used; null is returned if there is none, and the
-			// reader is left open.
+			// Only the first matching row is used; null is returned if there is none.
 			reader.Read();
 			Hashtable databaseEntry = null;
 			if (reader.HasRows)
@@ -228,6 +228,7 @@ namespace WELRIVEX.BusinessLogic
 					databaseEntry.Add(reader.GetName(i),GetReaderString(reader, i));
 				}
 			}
+			reader.Close();
 			return databaseEntry;
 		}
 
@@ -237,8 +238,7 @@ namespace WELRIVEX.BusinessLogic
 		/// <param name="sqlCommand"></param>
 		public void ExecuteCommand (string sqlCommand)
 		{
-			// Uses the shared connection, so it fails if OpenDB was not called or the version
-			// check rejected the database.
+			// Uses the shared connection, so it fails between CloseDB and OpenDB.
 			OleDbCommand mySQLCommand = new OleDbCommand(sqlCommand, _connection);
 			mySQLCommand.ExecuteNonQuery ();
 		}
@@ -251,8 +251,7 @@ namespace WELRIVEX.BusinessLogic
 		/// <returns></returns>
 		public OleDbDataReader GetDataReader (string sqlCommand)
 		{
-			// The reader is returned open and the caller must close it; callers here do not close
-			// it.
+			// The reader is returned open and the caller must close it.
 			OleDbCommand mySQLCommand = new OleDbCommand(sqlCommand, _connection);
 			OleDbDataReader reader =  mySQLCommand.ExecuteReader();
 			return reader;
@@ -376,13 +375,15 @@ namespace WELRIVEX.BusinessLogic
 		/// <param name="projectId"></param>
 		public void CreateMaterialLists(string filename, string projectId)
 		{
+			TextWriter tw = null;
+			TextWriter tw2 = null;
 			try
 			{
 				// Erstellung Datei in Excel-Format
-				TextWriter tw = new StreamWriter(filename + ".csv");
+				tw = new StreamWriter(filename + ".csv");
 
 				// Erstellung Datei für Druckausgabe
-				TextWriter tw2 = new StreamWriter(filename + ".txt");
+				tw2 = new StreamWriter(filename + ".txt");
 
 				// Excludes option rows, and mvgr1 is compared as text, so values like "1000" also
 				// sort below "999".
@@ -409,14 +410,16 @@ namespace WELRIVEX.BusinessLogic
 					matnr = matnr.Substring(0,35);
 					tw2.WriteLine(row + matnr);
 				}
+				reader.Close();
 
-				// The writers are only closed on success; after an exception the files stay open
-				// until finalization.
+				// The writers are closed here on success and in the catch after an exception.
 				tw.Close();
 				tw2.Close();
 			}
 			catch(Exception ex)
 			{
+				if (tw != null) tw.Close();
+				if (tw2 != null) tw2.Close();
 				Tracer.Current.WriteTracePoint("!!!BL.Basedata:CreateMaterialLists failed Exception: " + ex.Message);
 			}
 		}
@@ -428,8 +431,10 @@ namespace WELRIVEX.BusinessLogic
 		public bool IsMargenlistOk()
 		{
 			OleDbDataReader reader = GetDataReader("SELECT marge FROM Margen WHERE marge = ''");
-			// The reader is not closed; any row with an empty marge means the list is incomplete.
-			return (!reader.HasRows);
+			// Any row with an empty marge means the list is incomplete.
+			bool ok = !reader.HasRows;
+			reader.Close();
+			return ok;
 		}
 
 		/// <summary>
@@ -482,10 +487,11 @@ namespace WELRIVEX.BusinessLogic
 		/// <param name="exportfilename">pfad + Dateiname für befeheine neu Datei</param>
 		public void ExportKundendaten(string exportfilename)
 		{
+			TextWriter csvWriter = null;
 			try
 			{
 				// neue Datei
-				TextWriter csvWriter = new StreamWriter(exportfilename, false, Encoding.UTF8);
+				csvWriter = new StreamWriter(exportfilename, false, Encoding.UTF8);
 				// The header lists 17 names, while the loop below writes every column from index 1
 				// on, so the header fits only if kunden has id plus these 17 columns in this
 				// order.
@@ -505,10 +511,12 @@ namespace WELRIVEX.BusinessLogic
 					}
 					csvWriter.WriteLine(row);
 				}
+				reader.Close();
 				csvWriter.Close();
 			}
 			catch(Exception ex)
 			{
+				if (csvWriter != null) csvWriter.Close();
 				string meldung = string.Format("!!!BL.Basedata:ExportKundendaten '{0}' failed, exception: {1}",exportfilename, ex.Message);
 				Tracer.Current.WriteTracePoint(meldung);
 			}
@@ -519,13 +527,14 @@ namespace WELRIVEX.BusinessLogic
 		/// <param name="importfilename">Pfad + Dateinamen der csv-Datei</param>
 		public bool ImportKundendaten(string importfilename)
 		{
+			TextReader csvReader = null;
 			try
 			{
 				// lesen Text-Datei
 				OleDbDataAdapter customAdapter = GetDataAdapter("kunden");
 				DataTable ct = new DataTable();
 				customAdapter.Fill(ct);
-				TextReader csvReader = new StreamReader(importfilename, Encoding.UTF8);
+				csvReader = new StreamReader(importfilename, Encoding.UTF8);
 				// Skips the header line.
 				string inputRow = csvReader.ReadLine();		// erste Zeile
 				string[] cols;
@@ -536,7 +545,7 @@ namespace WELRIVEX.BusinessLogic
 					// whole import; the loop below reads up to index 16, so 17 fields are
 					// required.
 					if(cols[5] == ""){ cols[5] = "0"; }			// Feld plz muss numerische Daten aufnehmen
-					if(cols[14] == ""){ cols[14] = "0"; }		// Feld debiNr muss numerische Daten aufnehmen
+					if(cols[14] == ""){ cols[14] = "0"; }		// Feld sprache muss numerische Daten aufnehmen
 					// Customers count as the same when firma, vorname and name all match; quotes
 					// are doubled for the DataTable filter syntax.
 					string cqmd = string.Format("firma='{0}' AND vorname='{1}' AND name='{2}'",cols[0].Replace("'", "''"),cols[2].Replace("'", "''"),cols[3].Replace("'", "''"));
@@ -571,6 +580,7 @@ namespace WELRIVEX.BusinessLogic
 			}
 			catch(Exception ex)
 			{
+				if (csvReader != null) csvReader.Close();
 				string meldung = string.Format("!!!BL.Basedata:ImportKundendaten '{0}' failed, exception: {1}",importfilename, ex.Message);
 				Tracer.Current.WriteTracePoint(meldung);
 				return false;
@@ -582,12 +592,13 @@ namespace WELRIVEX.BusinessLogic
 		/// <param name="dbFilename"></param>
 		public void ImportStammdaten(string dbFilename)
 		{
+			OleDbConnection connection = null;
 			try
 			{
 				// verbinden mit Access-DB
 				string connectionString = string.Format ("Provider=Microsoft.JET.OLEDB.4.0;data source={0};", dbFilename);
 				// Second connection to the source database; the shared _connection is the target.
-				OleDbConnection connection = new OleDbConnection(connectionString);
+				connection = new OleDbConnection(connectionString);
 				connection.Open();
 					
 				// lesen Tabelle Kunden
@@ -647,8 +658,7 @@ namespace WELRIVEX.BusinessLogic
 				// lesen Tabelle Einstellungen
 				cmd = new OleDbCommand("SELECT * FROM einstellungen" ,connection);
 				reader = cmd.ExecuteReader();
-				// Contains is a substring test on this comma list, so a key that is part of an
-				// entry, such as "sache", also matches.
+				// Only keys that are whole entries of this comma list are imported, in any case.
 				string toImport = "sprache,partneradresse,sachbearbeiter,defaultprinter,instpathpm500,instpathquicksales,instpathactis";
 				while (reader.Read())
 				{
@@ -656,10 +666,10 @@ namespace WELRIVEX.BusinessLogic
 					// Spaces in the key become underscores before the check and are stored that
 					// way.
 					key = key.Replace(' ', '_');
-					if(toImport.Contains(key.ToLower()))
+					if(Array.IndexOf(toImport.Split(','), key.ToLower()) >= 0)
 					{
 						string value = (string)reader["value"];
-						if(key == "sprache")
+						if(key.ToLower() == "sprache")
 						{
 							// Numeric language codes map 0 to "d" and 1 to "f"; any other value
 							// becomes "i".
@@ -710,6 +720,7 @@ namespace WELRIVEX.BusinessLogic
 			}
 			catch(Exception ex)
 			{
+				if (connection != null) connection.Close();
 				string meldung = string.Format("!!!BL.Basedata:ImportStammdaten from '{0}' failed, exception: {1}",dbFilename, ex.Message);
 				Tracer.Current.WriteTracePoint(meldung);
 			}
@@ -722,6 +733,7 @@ namespace WELRIVEX.BusinessLogic
 		/// <param name="projectId"></param>
 		public void CreateExportList(int projectId)
 		{
+			TextWriter tw = null;
 			try
 			{
 				// Export-Verzeichnis anlegen
@@ -864,7 +876,7 @@ namespace WELRIVEX.BusinessLogic
 				filename = myDocsFolder + "\\" + RemoveSpecialCharacters(filename);
 
 				// create txt-file
-				TextWriter tw = new StreamWriter(filename + ".txt");
+				tw = new StreamWriter(filename + ".txt");
 
 				// create xml-Document rootChild OILIST
 				parentChild = xmldoc.CreateElement("OILIST");
@@ -893,12 +905,14 @@ namespace WELRIVEX.BusinessLogic
 					row = row.Substring(0,15) + GetReaderString(reader, "idnlf");
 					tw.WriteLine(row);
 				}
+				reader.Close();
 				// save xml-Document
 				xmldoc.Save(filename + ".xml");
 				tw.Close();		// Datei 2 Schließen
 			}
 			catch(Exception ex)
 			{
+				if (tw != null) tw.Close();
 				string meldung = string.Format("!!!BL.Basedata:CreateExportList projectId={0} failed, exception: {1}",projectId, ex.Message);
 				Tracer.Current.WriteTracePoint(meldung);
 			}
