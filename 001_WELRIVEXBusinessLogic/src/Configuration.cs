@@ -214,6 +214,8 @@ namespace WELRIVEX.BusinessLogic
 
         public bool DownloadFile(string filename)
         {
+            System.Net.WebResponse webResponse = null;
+            System.IO.FileStream streamFile = null;
             try
             {
                 string uri = String.Format("{0}/{1}", Configuration.Current.GetEinstellung("URLPreisliste"), filename);
@@ -224,12 +226,12 @@ namespace WELRIVEX.BusinessLogic
                 {
                     webRequest.Proxy.Credentials = CredentialCache.DefaultCredentials;
                 }
-                System.Net.WebResponse webResponse = webRequest.GetResponse();
+                webResponse = webRequest.GetResponse();
                 long fileSize = webResponse.ContentLength;
 
                 System.IO.Stream streamResponse = webResponse.GetResponseStream();
                 System.IO.BinaryReader readerResponse = new BinaryReader(streamResponse);
-                System.IO.FileStream streamFile = System.IO.File.Create(destination);
+                streamFile = System.IO.File.Create(destination);
                 System.IO.BinaryWriter writeFile = new BinaryWriter(streamFile);
 
                 byte[] buffer = new byte[4096];
@@ -249,6 +251,8 @@ namespace WELRIVEX.BusinessLogic
             }
             catch (Exception ex)
             {
+                if (streamFile != null) streamFile.Close();
+                if (webResponse != null) webResponse.Close();
                 Tracer.Current.WriteTracePoint(String.Format("!!!Configuration:DownloadFile '{0}' failed: Exception: {1}", filename, ex.Message));
                 return false;
             }

@@ -188,9 +188,7 @@ namespace WELRIVEX.BusinessLogic
          // fraction part throws.
          int lhNum = Int32.Parse(lhs, NumberStyles.Number);
          int rhNum = Int32.Parse(rhs, NumberStyles.Number);
-         // The subtraction can overflow for operands with opposite signs and large size, e.g.
-         // int.MaxValue minus -1, which gives a wrong sign.
-         return lhNum - rhNum;
+         return lhNum.CompareTo(rhNum);
       }
       #endregion
    }
