@@ -114,6 +114,7 @@ namespace WELRIVEX.net {
 		}
 
 		private void cmdDelete_Click(object sender, EventArgs e) {
+			if (lvKunden.SelectedItems.Count == 0) return;
 			int iSelect = lvKunden.SelectedItems[0].Index;
 			int iEintragId = Int32.Parse(lvKunden.Items[iSelect].Text);
 
@@ -152,6 +153,7 @@ namespace WELRIVEX.net {
 		}
 
 		private void bn_edit_Click(object sender, EventArgs e) {
+			if (lvKunden.SelectedItems.Count == 0) return;
 			int iSelect = lvKunden.SelectedItems[0].Index;
 			int iKundenId = Int32.Parse(lvKunden.Items[iSelect].Text);
 

@@ -43,9 +43,9 @@ namespace WELRIVEX.net
             }
             else
             {
-                // The margin is written before the discount is checked, so a rejected discount
-                // leaves the new margin in the row while the dialog stays open.
-                this._row["marge"] = num.ToString();
+                // The margin is kept until the discount is checked too, so the row only changes
+                // when both values are accepted.
+                string marge = num.ToString();
                 flag = double.TryParse(this.txtEinkauf.Text, out num);
                 if (!flag || (num < 0.0))
                 {
@@ -54,6 +54,7 @@ namespace WELRIVEX.net
                 }
                 else
                 {
+                    this._row["marge"] = marge;
                     this._row["einkauf"] = num.ToString();
                     base.Close();
                 }

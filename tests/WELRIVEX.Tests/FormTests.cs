@@ -49,6 +49,25 @@ namespace WELRIVEX.Tests
             Call(form, handler, form, EventArgs.Empty);
         }
 
+        /// <summary>Clicks as Click does and closes each message box the click shows; returns the last one's text.</summary>
+        private static string ClickAnswering(object form, string handler)
+        {
+            string message = null;
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().GetField("msgbox_text", Private) != null).ToArray())
+                {
+                    message = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
+                    box.Close();
+                }
+            };
+            closer.Start();
+            Click(form, handler);
+            closer.Dispose();
+            return message;
+        }
+
         private static int Scalar(string sql)
         {
             IDataReader reader = Basedata.Current.GetDataReader(sql);
@@ -292,19 +311,7 @@ namespace WELRIVEX.Tests
             grid.Rows[0].Cells[0].Value = "Meier";
             grid.Rows.RemoveAt(1);
             int added = grid.Rows.Add(null, "044");
-            string message = null;
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToArray())
-                {
-                    message = (string)box.GetType().GetField("msgbox_text", Private).GetValue(box);
-                    box.Close();
-                }
-            };
-            closer.Start();
-            Click(form, "cmdUpdate_Click");
-            closer.Dispose();
+            string message = ClickAnswering(form, "cmdUpdate_Click");
             Assert.Equal(Translation.Current.GetCaption("global", "mb_required") + Translation.Current.GetCaption("frm_sbList", "colName") + Translation.Current.GetTag("global", "mb_required"), message);
             Assert.False(form.IsDisposed);
             Assert.Equal(new[] { "Muster", "Weg" }, Table("SELECT * FROM Sachbearbeiter ORDER BY ID").Rows.Cast<DataRow>().Select(r => r["name"]));
@@ -340,6 +347,14 @@ namespace WELRIVEX.Tests
             Assert.Equal("20", row["marge"]);
             Assert.Equal("5", row["einkauf"]);
 
+            edit = new frm_marge(row);
+            edit.Show();
+            Ctl<TextBox>(edit, "txtMarge").Text = "30";
+            Ctl<TextBox>(edit, "txtEinkauf").Text = "x";
+            Assert.Equal(Translation.Current.GetCaption("frm_margenlist", "mb_einkaufNumber"), ClickAnswering(edit, "cmdUpdate_Click"));
+            edit.Dispose(); // cancelled
+            Assert.Equal("20", row["marge"]);
+
             // cmdEdit_Click's steps after frm_marge's ShowDialog returns.
             Ctl<Jet.OleDb.OleDbDataAdapter>(list, "_da").Update(table);
             Call(list, "RefreshListview", row);
@@ -348,6 +363,21 @@ namespace WELRIVEX.Tests
             list.Dispose();
             Assert.Equal("20", Basedata.Current.GetHashTabele("Margen", row["ID"].ToString())["marge"]);
             Assert.True(Basedata.Current.IsMargenlistOk());
+        }
+
+        [Fact]
+        public void Customers_EditAndDeleteWithNoRowSelectedDoNothing()
+        {
+            Basedata.Current.ExecuteCommand("INSERT INTO Kunden (firma, vorname, name) VALUES ('Filler AG', 'Urs', 'Filler')");
+            frm_kundenList form = new frm_kundenList();
+            form.Show();
+            ListView list = Ctl<ListView>(form, "lvKunden");
+            Assert.True(list.Items[0].Selected);
+            list.SelectedItems.Clear();
+            Click(form, "bn_edit_Click");
+            Click(form, "cmdDelete_Click");
+            form.Dispose();
+            Assert.Equal(1, Scalar("SELECT COUNT(*) FROM Kunden"));
         }
 
         private static string[] Tags(TreeNode node)
