@@ -76,6 +76,7 @@ namespace WELRIVEX.net {
                         Path.Combine(Configuration.Current.DataPath, @"data\Basis_Export_ISC_Tool.mdb"), true);
                     Pricedata.Current.OpenDB();
                     Cursor.Current = Cursors.Default;
+                    bn_download.Enabled = true;
                     System.Windows.Forms.MessageBox.Show("Download failed ");
                     return;
                 }
@@ -98,6 +99,7 @@ namespace WELRIVEX.net {
                 File.Copy(Path.Combine(Configuration.Current.DataPath, @"data\Basis_Export_ISC_Tool_OLD.mdb"),
                     Path.Combine(Configuration.Current.DataPath, @"data\Basis_Export_ISC_Tool.mdb"), true);
                 Cursor.Current = Cursors.Default;
+                bn_download.Enabled = true;
                 System.Windows.Forms.MessageBox.Show("Download failed: " + exc.Message);
                 return;
             }

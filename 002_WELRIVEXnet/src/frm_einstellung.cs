@@ -42,6 +42,7 @@ namespace WELRIVEX.net
 			ArrayList sbList = new ArrayList();
 			while (rSb.Read())
 				sbList.Add(new ComboboxItem(rSb.GetInt32(0), rSb.GetString(1)));
+			rSb.Close();
 
 			this.cb_operator.DataSource = sbList;
 			this.cb_operator.DisplayMember = "Name";
@@ -56,6 +57,7 @@ namespace WELRIVEX.net
 			ArrayList partnerList = new ArrayList();
 			while (rPartner.Read())
 				partnerList.Add(new ComboboxItem(rPartner.GetInt32(0), string.Format("{0}, {1} {2}, {3}", rPartner.GetValue(1).ToString(), rPartner.GetValue(3).ToString(), rPartner.GetValue(4).ToString(), rPartner.GetValue(13).ToString())));
+			rPartner.Close();
 
 			this.cb_partner.DataSource = partnerList;
 			this.cb_partner.DisplayMember = "Name";
@@ -189,12 +191,20 @@ namespace WELRIVEX.net
 
     /// <summary>
     /// This is a depth-first search that returns the full path of the first match, or "" if nothing
-    /// matches. The files in a folder are checked before any of its subfolders. An unreadable
-    /// folder throws from GetFiles or GetDirectories and ends the whole search.
+    /// matches. The files in a folder are checked before any of its subfolders. A folder that
+    /// may not be read, such as a protected system folder, is skipped.
     /// </summary>
     private string FindFile(string Dir, string Filename)
     {
-      string[] Files = System.IO.Directory.GetFiles(Dir, Filename);
+      string[] Files;
+      try
+      {
+        Files = System.IO.Directory.GetFiles(Dir, Filename);
+      }
+      catch (UnauthorizedAccessException)
+      {
+        return "";
+      }
       if (Files.Length > 0)
       {
         return Files[0];

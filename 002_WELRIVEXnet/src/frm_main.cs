@@ -158,6 +158,7 @@ namespace WELRIVEX.net
                 lvi.SubItems.Add(dr["kunden.name"] as string);
 				lvProject.Items.Add(lvi);
 			}
+			dr.Close();
             // With an empty list nothing is selected and the menu items below are disabled, which
             // keeps modify, copy, delete and print from running without a project.
             if(lvProject.Items.Count > 0)
@@ -259,14 +260,20 @@ namespace WELRIVEX.net
             }
             else
             {
-                // The database is closed before overwriting its file and reopened after, since the
-                // open connection would otherwise hold the file while File.Copy replaces it.
+                // The database is closed before overwriting its file and reopened after, also when
+                // the copy fails, since the open connection would otherwise hold the file while
+                // File.Copy replaces it.
                 Basedata.Current.CloseDB();
 
                 string strDatabaseTarget = Path.Combine(Configuration.Current.DataPath, @"data\welrivex.mdb");
-                File.Copy(strDatabaseFile, strDatabaseTarget, true);
-
-                Basedata.Current.OpenDB();
+                try
+                {
+                    File.Copy(strDatabaseFile, strDatabaseTarget, true);
+                }
+                finally
+                {
+                    Basedata.Current.OpenDB();
+                }
             }
             // Refresh with -1 because the previously selected project may not exist in the
             // restored data.
@@ -405,6 +412,7 @@ namespace WELRIVEX.net
 				{
 					string strMsg = string.Format("!!!frm_maim:mnu_delete_Click failed, exception: {0}", ex.Message);
 					Tracer.Current.WriteTracePoint(strMsg);
+					MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 				RefreschProjectList(-1);
 			}

@@ -395,8 +395,8 @@ namespace WELRIVEX.net {
                 // prints once.
                 if (node.Checked && report != null) {
                     Int32 copies = 1;
-                    // If parsing fails, TryParse sets copies to 0, not 1.
-                    Int32.TryParse(tbCopies.Text, out copies);
+                    // An empty or non-numeric entry prints one copy.
+                    if (!Int32.TryParse(tbCopies.Text, out copies)) copies = 1;
                     // Report
                     if (report.Contains(".rpt")) {
                         CrystalDecisions.CrystalReports.Engine.ReportDocument rep = GetReportDocument(report, (String)_projectHT["ID"]);
@@ -412,10 +412,10 @@ namespace WELRIVEX.net {
                         ProcessStartInfo info = new ProcessStartInfo();
                         // PDFs are taken from the data folder, not the report folder. They are
                         // printed through the shell "PrintTo" verb with the configured printer
-                        // name as the argument.
+                        // name, quoted, as its one argument.
                         info.FileName = String.Format(@"{0}\data{1}", Configuration.Current.DataPath, report);
                         info.Verb = "PrintTo";
-                        info.Arguments = Configuration.Current.GetEinstellung("defaultPrinter");
+                        info.Arguments = "\"" + Configuration.Current.GetEinstellung("defaultPrinter") + "\"";
                         info.WindowStyle = ProcessWindowStyle.Hidden;
                         info.CreateNoWindow = true;
                         p.StartInfo = info;

@@ -128,6 +128,7 @@ namespace WELRIVEX.net
 		private void panel1_DoubleClick(object sender, System.EventArgs e)
 		{
 			CloseForm();
+			this.Close();
 		}
 	}
 }
