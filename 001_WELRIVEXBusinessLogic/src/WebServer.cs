@@ -73,7 +73,6 @@ namespace WELRIVEX.BusinessLogic
                             if (Buffer.Substring(0, 3) != "GET")
                             {
                                 Console.WriteLine("Only Get Method is supported..");
-                                mySocket.Close();
                                 continue;
                             }
 
