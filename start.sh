@@ -7,7 +7,7 @@ cd "$(dirname "$0")"
 root=$PWD
 ./install.sh
 dotnet build WELRIVEX.slnx -nologo -v quiet
-out=$root/002_WELRIVEXnet/bin/Debug/net48
+out=$root/WELRIVEX.net/bin/Debug/net48
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null || true' EXIT
 python3 -m http.server --bind 127.0.0.1 8081 --directory "$out/pricelist" >/dev/null 2>&1 &
