@@ -27,39 +27,37 @@ namespace WELRIVEX.net
             // This runs after LoadForForm, so this fixed text replaces any translated caption for
             // that label.
             this.lblCopyright.Text = "Copyright © by";
-            string str = "";
-            string str2 = "";
-            string str3 = "";
-            str3 = "(release)";
+            string version = "";
+            string description = "";
             // This reads the assembly that contains this form, which is not necessarily the one
             // that started the process.
             Assembly executingAssembly = Assembly.GetExecutingAssembly();
-            foreach (object obj2 in executingAssembly.GetCustomAttributes(false))
+            foreach (object attribute in executingAssembly.GetCustomAttributes(false))
             {
                 // Types are compared exactly, so subclasses of these attributes are ignored. A
                 // label with no matching attribute keeps its designer text.
-                if (obj2.GetType() == typeof(AssemblyDescriptionAttribute))
+                if (attribute.GetType() == typeof(AssemblyDescriptionAttribute))
                 {
-                    str2 = (obj2 as AssemblyDescriptionAttribute).Description;
+                    description = (attribute as AssemblyDescriptionAttribute).Description;
                 }
-                else if (obj2.GetType() == typeof(AssemblyTitleAttribute))
+                else if (attribute.GetType() == typeof(AssemblyTitleAttribute))
                 {
-                    this.lbProdukt.Text = (obj2 as AssemblyTitleAttribute).Title;
+                    this.lbProdukt.Text = (attribute as AssemblyTitleAttribute).Title;
                 }
-                else if (obj2.GetType() == typeof(AssemblyCopyrightAttribute))
+                else if (attribute.GetType() == typeof(AssemblyCopyrightAttribute))
                 {
-                    this.lbCopyright.Text = (obj2 as AssemblyCopyrightAttribute).Copyright;
+                    this.lbCopyright.Text = (attribute as AssemblyCopyrightAttribute).Copyright;
                 }
-                else if (obj2.GetType() == typeof(AssemblyCompanyAttribute))
+                else if (attribute.GetType() == typeof(AssemblyCompanyAttribute))
                 {
-                    this.lblDeveloped.Text = (obj2 as AssemblyCompanyAttribute).Company;
+                    this.lblDeveloped.Text = (attribute as AssemblyCompanyAttribute).Company;
                 }
-                else if (obj2.GetType() == typeof(AssemblyFileVersionAttribute))
+                else if (attribute.GetType() == typeof(AssemblyFileVersionAttribute))
                 {
-                    str = (obj2 as AssemblyFileVersionAttribute).Version;
+                    version = (attribute as AssemblyFileVersionAttribute).Version;
                 }
             }
-            this.lbVersion.Text = string.Format("{0} {1} {2}", str, str2, str3);
+            this.lbVersion.Text = string.Format("{0} {1} (release)", version, description);
         }
 
         protected override void Dispose(bool disposing)

@@ -32,11 +32,10 @@ namespace WELRIVEX.net
 
         private void cmdUpdate_Click(object sender, EventArgs e)
         {
-            double num;
+            double value;
             // Parsing follows the current culture. Zero is accepted and only negatives are
             // refused.
-            bool flag = double.TryParse(this.txtMarge.Text, out num);
-            if (!flag || (num < 0.0))
+            if (!double.TryParse(this.txtMarge.Text, out value) || (value < 0.0))
             {
                 MessageBox.Show(Translation.Current.GetCaption("frm_margenlist", "mb_margeNumber"));
                 this.txtMarge.Focus();
@@ -45,9 +44,8 @@ namespace WELRIVEX.net
             {
                 // The margin is kept until the discount is checked too, so the row only changes
                 // when both values are accepted.
-                string marge = num.ToString();
-                flag = double.TryParse(this.txtEinkauf.Text, out num);
-                if (!flag || (num < 0.0))
+                string marge = value.ToString();
+                if (!double.TryParse(this.txtEinkauf.Text, out value) || (value < 0.0))
                 {
                     MessageBox.Show(Translation.Current.GetCaption("frm_margenlist", "mb_einkaufNumber"));
                     this.txtEinkauf.Focus();
@@ -55,7 +53,7 @@ namespace WELRIVEX.net
                 else
                 {
                     this._row["marge"] = marge;
-                    this._row["einkauf"] = num.ToString();
+                    this._row["einkauf"] = value.ToString();
                     base.Close();
                 }
             }
