@@ -93,15 +93,15 @@ namespace WELRIVEX.net
                 // opt_sprache_0 starts checked, so a new record gets "0".
                 if (this.opt_sprache_0.Checked)
                 {
-                    this._dt.Rows[0][15] = "0";
+                    this._dt.Rows[0]["sprache"] = "0";
                 }
                 else if (this.opt_sprache_1.Checked)
                 {
-                    this._dt.Rows[0][15] = "1";
+                    this._dt.Rows[0]["sprache"] = "1";
                 }
                 else if (this.opt_sprache_2.Checked)
                 {
-                    this._dt.Rows[0][15] = "2";
+                    this._dt.Rows[0]["sprache"] = "2";
                 }
                 // Pushes pending text box edits into the row so Update writes them.
                 base.BindingContext[this._dt].EndCurrentEdit();
