@@ -548,8 +548,8 @@ namespace WELRIVEX.BusinessLogic
 					if(cols[14] == ""){ cols[14] = "0"; }		// Feld sprache muss numerische Daten aufnehmen
 					// Customers count as the same when firma, vorname and name all match; quotes
 					// are doubled for the DataTable filter syntax.
-					string cqmd = string.Format("firma='{0}' AND vorname='{1}' AND name='{2}'",cols[0].Replace("'", "''"),cols[2].Replace("'", "''"),cols[3].Replace("'", "''"));
-					DataRow[] rows = ct.Select(cqmd);	// nicht doppelt einfuegen
+					string filter = string.Format("firma='{0}' AND vorname='{1}' AND name='{2}'",cols[0].Replace("'", "''"),cols[2].Replace("'", "''"),cols[3].Replace("'", "''"));
+					DataRow[] rows = ct.Select(filter);	// nicht doppelt einfuegen
 					if(rows.Length == 0)
 					{
 						DataRow row = ct.NewRow();
@@ -737,10 +737,10 @@ namespace WELRIVEX.BusinessLogic
 			try
 			{
 				// Export-Verzeichnis anlegen
-				string myDocsFolder = Path.Combine (Configuration.Current.DataPath, "Export");
-				if (! Directory.Exists(myDocsFolder))
+				string exportFolder = Path.Combine (Configuration.Current.DataPath, "Export");
+				if (! Directory.Exists(exportFolder))
 				{
-					Directory.CreateDirectory(myDocsFolder);
+					Directory.CreateDirectory(exportFolder);
 				}
 				// GetHashTabele returns null for an unknown id, which makes the following indexer
 				// throw; that exception is only traced.
@@ -873,7 +873,7 @@ namespace WELRIVEX.BusinessLogic
 				string filename = (string)projectEntry["name"];
 				// Cleans the project name for use as a file name; the .txt and .xml files share
 				// this base name and an existing file is overwritten.
-				filename = myDocsFolder + "\\" + RemoveSpecialCharacters(filename);
+				filename = exportFolder + "\\" + RemoveSpecialCharacters(filename);
 
 				// create txt-file
 				tw = new StreamWriter(filename + ".txt");

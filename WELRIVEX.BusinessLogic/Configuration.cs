@@ -24,10 +24,10 @@ namespace WELRIVEX.BusinessLogic
         {
             try
             {
-                string Account = System.IO.Path.Combine(DataPath, Path.Combine("data", "PartnerPricing.xml"));
-                if (System.IO.File.Exists(Account))
+                string localConfigFile = System.IO.Path.Combine(DataPath, Path.Combine("data", "PartnerPricing.xml"));
+                if (System.IO.File.Exists(localConfigFile))
                 {
-                    _xmllocaldoc.Load(Account);
+                    _xmllocaldoc.Load(localConfigFile);
                     _xmldatadoc.Load(System.IO.Path.Combine(DataPath, @"data\config.xml"));
                 }
                 else
@@ -65,8 +65,8 @@ namespace WELRIVEX.BusinessLogic
                     root.AppendChild(xmlelem);
 
 
-                    _xmllocaldoc.Save(Account);
-                    Tracer.Current.WriteTracePoint(String.Format("!BL.Configuration:Configuration configfile '{0}' created", Account));
+                    _xmllocaldoc.Save(localConfigFile);
+                    Tracer.Current.WriteTracePoint(String.Format("!BL.Configuration:Configuration configfile '{0}' created", localConfigFile));
 
                     _xmldatadoc.Load(System.IO.Path.Combine(DataPath, @"data\config.xml"));
                 }

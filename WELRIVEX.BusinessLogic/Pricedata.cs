@@ -692,19 +692,19 @@ namespace WELRIVEX.BusinessLogic
 				if (reader.HasRows)
 				{
 					reader.Read();
-					string vat = reader.GetString(0);
+					string prozent = reader.GetString(0);
 					// An empty value counts as 0 percent, so the factor stays 1.
-					if (vat == string.Empty)
-						vat = "0";
+					if (prozent == string.Empty)
+						prozent = "0";
 					// The column "marge" raises the factor and any other column lowers it, e.g. a
 					// discount of "10" gives 0.9.
 					if (kondition == "marge")
 					{
-                        val += double.Parse(vat) / 100;
+                        val += double.Parse(prozent) / 100;
 					}
 					else
 					{
-                        val -= double.Parse(vat) / 100;
+                        val -= double.Parse(prozent) / 100;
 					}
 				}
 				reader.Close();
