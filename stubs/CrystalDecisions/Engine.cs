@@ -1,4 +1,4 @@
-// Stand-in for the Crystal Reports renderer (design 4.2), engine part: a plain stand-in with
+// Stand-in for the Crystal Reports renderer, engine part: a plain stand-in with
 // only the members frm_print calls. No .rpt file is read; a report keeps its file name,
 // selection formula, parameters and printer, and printing writes one line on standard output.
 using System;

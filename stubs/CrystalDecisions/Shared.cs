@@ -1,4 +1,4 @@
-// Stand-in for the Crystal Reports renderer (design 4.2), shared part: a plain stand-in with
+// Stand-in for the Crystal Reports renderer, shared part: a plain stand-in with
 // only the members frm_print calls. No .rpt file is read.
 namespace CrystalDecisions.Shared
 {

@@ -1,4 +1,4 @@
-// Stand-in for the Crystal Reports renderer (design 4.2), viewer part: a plain stand-in with
+// Stand-in for the Crystal Reports renderer, viewer part: a plain stand-in with
 // only the members frm_print sets or calls. No .rpt file is read; the viewer shows as text the
 // report file, selection formula and parameters of its report source.
 using System.Windows.Forms;

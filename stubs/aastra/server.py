@@ -1,5 +1,5 @@
 #!/usr/bin/env python3
-"""Stand-in for the Aastra Plan Online server (URLAastra in config.xml), design 4.5.
+"""Stand-in for the Aastra Plan Online server (URLAastra in config.xml).
 
 It takes the form posts the program sends (saplogin, username, password, changeMode, sapoffer):
 - changeMode=new: a page to enter the offer's components, one "idnlf count" a line, that posts

@@ -1,4 +1,4 @@
--- Stand-in for the price list the price-list server publishes (design 4.4): sample rows applied on
+-- Stand-in for the price list the price-list server publishes: sample rows applied on
 -- top of the shipped schema (WELRIVEX.net/data/Basis_Export_ISC_Tool.sql); the build zips the
 -- result as Basis_Export_ISC_Tool.zip for the server folder.
 -- Groups 'Aastra Plan', 'ASCOTEL', 'HiPath 3000' and 'ALCATEL' are the configurator nodes.
