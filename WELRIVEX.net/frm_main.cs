@@ -395,7 +395,7 @@ namespace WELRIVEX.net
 			if (lvProject.SelectedItems.Count > 0)
 			{
 				// Button2 makes "No" the default, so pressing Enter does not delete.
-				if (MessageBox.Show(Translation.Current.GetTag("gobal", "cmdDelete"), Translation.Current.GetCaption("frm_project", "frmTitle"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+				if (MessageBox.Show(Translation.Current.GetTag("global", "cmdDelete"), Translation.Current.GetCaption("frm_project", "frmTitle"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
 				{
 					return;
 				}
@@ -410,7 +410,7 @@ namespace WELRIVEX.net
 				}
 				catch (System.Exception ex)
 				{
-					string strMsg = string.Format("!!!frm_maim:mnu_delete_Click failed, exception: {0}", ex.Message);
+					string strMsg = string.Format("!!!frm_main:mnu_delete_Click failed, exception: {0}", ex.Message);
 					Tracer.Current.WriteTracePoint(strMsg);
 					MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
